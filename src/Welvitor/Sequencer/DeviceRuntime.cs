@@ -575,7 +575,7 @@ namespace Welvitor.Sequencer
 			finally
 			{
 				// Clean up
-				if (dialupExe != null)
+				if (dialupExe != null && Marshal.IsComObject(dialupExe))
 					Marshal.ReleaseComObject(dialupExe);
 
 				// Whichever way the thread leaves, it always ends Disconnected and sets

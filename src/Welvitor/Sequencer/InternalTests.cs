@@ -95,6 +95,45 @@ namespace Welvitor.Sequencer
         }
 
         /// <summary>
+        /// Saves the time each stage of the dial is reached; the outcome writes the results
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="a"></param>
+        private void DialupCallback(object sender, DialupEventArgs a)
+        {
+            switch (a.Message)
+            {
+                case DialupMessages.DPC_START:
+                    rasError = 0;
+                    timedOut = false;
+                    endConnectTime = startProjectTime = endAuthTime = endNetwkConnTime = DateTime.MinValue;
+                    startTime = DateTime.Now;
+                    break;
+                case DialupMessages.DPC_DEVICE_CONNECTED:
+                    endConnectTime = DateTime.Now;
+                    break;
+                case DialupMessages.DPC_AUTHENTICATED:
+                    endAuthTime = DateTime.Now;
+                    break;
+                case DialupMessages.DPC_PROJECTING:
+                    startProjectTime = DateTime.Now;
+                    break;
+                case DialupMessages.DPC_CONNECTED:
+                    endNetwkConnTime = DateTime.Now;
+                    WriteConnectResults();
+                    break;
+                case DialupMessages.DPC_DISCONNECTED:
+                    rasError = a.ErrorCode;
+                    WriteConnectResults();
+                    break;
+                case DialupMessages.DPC_TIMEOUT:
+                    timedOut = true;
+                    WriteConnectResults();
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Write the results that were saved at each stage of the process
         /// </summary>
         private void WriteConnectResults()
@@ -363,6 +402,31 @@ namespace Welvitor.Sequencer
 
             // unhook event
             devParent.DialupEvent -= new DialupEventHandler(this.DialupCallback);
+        }
+
+        /// <summary>
+        /// Saves the hangup's start and end; the outcome writes the results
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="a"></param>
+        private void DialupCallback(object sender, DialupEventArgs a)
+        {
+            switch (a.Message)
+            {
+                case DialupMessages.DPC_START_HANGUP:
+                    timedOut = false;
+                    endHangupTime = DateTime.MinValue;
+                    startTime = DateTime.Now;
+                    break;
+                case DialupMessages.DPC_HANGUP_COMPLETE:
+                    endHangupTime = DateTime.Now;
+                    WriteConnectResults();
+                    break;
+                case DialupMessages.DPC_HANGUP_TIMEOUT:
+                    timedOut = true;
+                    WriteConnectResults();
+                    break;
+            }
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using Looker.OPT.WAMS;
-
 namespace Welvitor.Sequencer
 {
 	internal class ModelRuntime : WamsRuntimeNodeBase

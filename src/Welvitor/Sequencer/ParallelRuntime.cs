@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using Looker.OPT.WAMS;
 
 namespace Welvitor.Sequencer
 {

@@ -1,6 +1,5 @@
 using System;
 using DIALUP2Lib;
-using Looker.OPT.WAMS;
 
 namespace Welvitor.Sequencer
 {
