@@ -129,6 +129,15 @@ namespace Welvitor.Sequencer.Tests
 		}
 
 		[Fact]
+		public void SerialGroupRunsChildrenInOrderRunTimes()
+		{
+			List<string> events = Record(Group(SystemNodeTypes.DeviceFree, "Device", 1,
+				Group(SystemNodeTypes.Serial, "Serial", 2, Step("A"), Step("B"))));
+
+			Assert.Equal(new[] { "start A", "start B", "start A", "start B" }, events.Where(e => e.StartsWith("start")));
+		}
+
+		[Fact]
 		public void WaitTimerReportsItsStart()
 		{
 			List<string> events = Record(Group(SystemNodeTypes.DeviceFree, "Device", 1, Internal("WAIT_TIMER", "Wait")));

@@ -99,6 +99,10 @@ namespace Welvitor.Sequencer
 						newNode = new ParallelRuntime
 							(node.TestType, node.Label, node.RunTimes, node.WaitTime, node.Dependency);
 						break;
+					case SystemNodeTypes.Serial:
+						newNode = new SerialRuntime
+							(node.TestType, node.Label, node.RunTimes, node.WaitTime, node.Dependency);
+						break;
 				}
 			}
 			else if (internalNode != null)
