@@ -214,6 +214,26 @@ namespace Welvitor.Sequencer.Tests
 		}
 
 		[Fact]
+		public void PauseHoldsARecordAndContinueResumesIt()
+		{
+			RecordingClient client = new RecordingClient();
+			LocalProbeLink link = Bind(client, Group(SystemNodeTypes.DeviceFree, "Device", 1,
+				Step("Loop", 4, 1, ConnectRequirements.DontCare)));
+			link.Record();
+			// Paused once the first run has ended, while the step waits before the next
+			Assert.True(client.WaitFor("result Loop 0 SUCCESS", 30));
+
+			link.Pause();
+			int starts = client.Snapshot().Count(e => e == "start Loop");
+			Thread.Sleep(4000);
+			Assert.Equal(starts, client.Snapshot().Count(e => e == "start Loop"));
+
+			link.Continue();
+			Assert.True(client.Complete.WaitOne(60000), "the record did not go on");
+			Assert.Equal(4, client.Snapshot().Count(e => e == "start Loop"));
+		}
+
+		[Fact]
 		public void GetNetworkConnectionsListsThisMachinesInterfaces()
 		{
 			string dialup, nic;

@@ -41,13 +41,6 @@ namespace Welvitor.Sequencer
 
 			runLoop.Start();
 			syncEvent.Set();
-
-			// Clearing the field right after launch means later pause and continue calls find no
-			// thread and return.
-			lock (this)
-			{
-				runLoop = null;
-			}
 		}
 
 		protected override void OnStop()
