@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -41,7 +42,8 @@ namespace Welvitor.Sequencer.Tests
 		}
 
 		/// <summary>
-		/// A device dialling through the stand-in modem
+		/// A device dialling through the stand-in modem, once more when a dial fails; with no
+		/// Timeout it waits without limit
 		/// </summary>
 		private static SystemItemNode Modem(string label, string phoneNumber, params BaseItemNode[] children)
 		{
@@ -52,8 +54,7 @@ namespace Welvitor.Sequencer.Tests
 				new RuntimeStringProperty("PhoneNumber", phoneNumber),
 				new RuntimeStringProperty("Username", "user"),
 				new RuntimeStringProperty("Password", "secret"),
-				new RuntimeIntegerProperty("Timeout", 30),
-				new RuntimeIntegerProperty("Retries", 0),
+				new RuntimeIntegerProperty("Retries", 1),
 				new RuntimeBoolProperty("CloseConnection", true) });
 			device.Add(children);
 			return device;
@@ -94,7 +95,7 @@ namespace Welvitor.Sequencer.Tests
 		{
 			ExternalNodeType step = Step("Cmd");
 			step.CommandLine.CommandArgs = new string[] { "$Name", "$Name.cmd", "$GPSLATLON", "-s Text", "Flag",
-				"Count", "Ratio", "Choice", "-b Blank", "/x", "$Type", "$Unknown", "Other" };
+				"Count", "Ratio", "Choice", "-b Blank", "/x", "-t ", "$Type", "$Unknown", "Other" };
 			step.CommandLine.CommandFileName = "$Name.cmd";
 			step.CommandLine.CommandFileArgs = new string[] { "Count", "$Name", "Text" };
 			step.CommandLine.CommandFilePipedArguments = new string[] { "a", "Count" };
@@ -112,10 +113,26 @@ namespace Welvitor.Sequencer.Tests
 			link.Record();
 			Assert.True(client.Complete.WaitOne(60000));
 
-			string args = "Cmd\nCmd.cmd\n47.25,-122.5\n-s\nhello world\n1\n7\n2.5\nB\n/x\nSHELL\nOther\n";
+			string args = "Cmd\nCmd.cmd\n47.25,-122.5\n-s\nhello world\n1\n7\n2.5\nB\n/x\n-t\nSHELL\nOther\n";
 			string file = "7\nCmd\nhello world\na|7|\n";
 			Assert.Contains("log Cmd " + args + file, client.Snapshot());
 			Assert.Contains("result Cmd 0 SUCCESS", client.Snapshot());
+		}
+
+		[Fact]
+		public void StepWithNoArgumentsRunsItsProgram()
+		{
+			ExternalNodeType step = Step("Bare");
+			step.CommandLine.CommandArgs = new string[0];
+
+			RecordingClient client = new RecordingClient();
+			LocalProbeLink link = new LocalProbeLink(client);
+			link.BindToProbe();
+			link.ExecuteSingle(Group(SystemNodeTypes.DeviceFree, "Device", 1, step));
+
+			// Without a label argument the program writes ".log"
+			Assert.Equal(new[] { "start Bare" }, client.Snapshot());
+			Assert.True(File.Exists(".log"));
 		}
 
 		[Fact]
@@ -148,13 +165,27 @@ namespace Welvitor.Sequencer.Tests
 		[Fact]
 		public void DialupTestConnectsAndDisconnectTestHangsUp()
 		{
-			List<string> events = Record(Modem("Modem", "5551234",
-				Internal("DIALUP_TEST", "Dial"), Internal("DISCONNECT_TEST", "Hang")));
+			// A culture whose decimal separator is a comma must not add fields to the logs
+			List<string> events;
+			CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				events = Record(Modem("Modem", "5551234",
+					Internal("DIALUP_TEST", "Dial"), Internal("DISCONNECT_TEST", "Hang")));
+			}
+			finally
+			{
+				CultureInfo.DefaultThreadCurrentCulture = null;
+			}
 
 			string dialLog = events.Single(e => e.StartsWith("log Dial "));
 			Assert.StartsWith("log Dial DIALUP_TEST,1,Dial,", dialLog);
 			Assert.DoesNotContain("0.0.0.0", dialLog);
-			Assert.StartsWith("log Hang DISCONNECT_TEST,1,Hang,", events.Single(e => e.StartsWith("log Hang ")));
+			Assert.Equal(17, dialLog.Split(',').Length);
+			Assert.Contains(",0,0,,100,100,", dialLog);
+			string hangLog = events.Single(e => e.StartsWith("log Hang "));
+			Assert.StartsWith("log Hang DISCONNECT_TEST,1,Hang,", hangLog);
+			Assert.Equal(9, hangLog.Split(',').Length);
 			Assert.Equal(new[] { "start Dial", "result Dial 0 SUCCESS", "start Hang", "result Hang 0 SUCCESS", "complete" },
 				events.Where(e => !e.StartsWith("log ")));
 		}
@@ -167,20 +198,34 @@ namespace Welvitor.Sequencer.Tests
 				Modem("Modem2", "none", Step("Needs", 1, 0, ConnectRequirements.Required)));
 
 			Assert.Contains("result Dial 2 DIALUP_TEST failed. RAS error = 678", events);
+			// Two attempts (one retry), in the same fields as a connected dial's row
+			string dialLog = events.Single(e => e.StartsWith("log Dial "));
+			Assert.Equal(17, dialLog.Split(',').Length);
+			Assert.EndsWith(",2,1,DIALUP_TEST failed. RAS error = 678,200,-Infinity,-Infinity,-Infinity,-Infinity,-Infinity,0.0.0.0\n",
+				dialLog);
 			Assert.DoesNotContain("start After", events);
 			Assert.Equal(new[] { "message Needs Connecting ...", "message Needs Connect FAILED - Skipping test" },
 				events.Where(e => e.Contains("Needs")));
 		}
 
 		[Fact]
-		public void ExecuteSingleRunsOneStep()
+		public void ExecuteSingleRunsOneStepAgainWithItsProperties()
 		{
+			ExternalNodeType step = Step("Single");
+			step.CommandLine.CommandArgs = new string[] { "$Name", "$Name.cmd" };
+			step.CommandLine.CommandFileName = "$Name.cmd";
+			step.CommandLine.CommandFileArgs = new string[] { "Count" };
+			step.Add(new RuntimePropertyBase[] { new RuntimeIntegerProperty("Count", 7) });
+			SystemItemNode device = Group(SystemNodeTypes.DeviceFree, "Device", 1, step);
+
 			RecordingClient client = new RecordingClient();
 			LocalProbeLink link = new LocalProbeLink(client);
 			link.BindToProbe();
-			link.ExecuteSingle(Group(SystemNodeTypes.DeviceFree, "Device", 1, Step("Single")));
+			link.ExecuteSingle(device);
+			link.ExecuteSingle(device);
 
-			Assert.Equal(new[] { "start Single", "log Single Single\n", "result Single 0 SUCCESS" }, client.Snapshot());
+			string[] once = { "start Single", "log Single Single\nSingle.cmd\n7\n", "result Single 0 SUCCESS" };
+			Assert.Equal(once.Concat(once), client.Snapshot());
 		}
 
 		[Fact]
@@ -197,6 +242,26 @@ namespace Welvitor.Sequencer.Tests
 
 			Assert.Equal(new[] { "start NoCode" }, client.Snapshot());
 			Assert.Equal("SUCCESS", File.ReadAllText("NoCode.err"));
+		}
+
+		[Fact]
+		public void RecordOfGroupsWithoutChildrenCompletes()
+		{
+			RecordingClient client = new RecordingClient();
+			LocalProbeLink link = new LocalProbeLink(client);
+			link.BindToProbe();
+			link.TransferSettings(new SystemItemNode("Root", "Root", "1", 1, 0, SystemNodeTypes.Root));
+			link.Record();
+			Assert.True(client.Complete.WaitOne(30000), "a root without children did not complete");
+
+			SystemItemNode model = new SystemItemNode("Model", "Model", "1", 1, 0, SystemNodeTypes.Model);
+			model.Add(new RuntimePropertyBase[0]);
+			client.Complete.Reset();
+			link.TransferSettings(Group(SystemNodeTypes.Root, "Root", 1, model));
+			link.Record();
+			Assert.True(client.Complete.WaitOne(30000), "a model without children did not complete");
+			link.Pause();
+			link.Continue();
 		}
 
 		[Fact]
@@ -217,8 +282,8 @@ namespace Welvitor.Sequencer.Tests
 		public void PauseHoldsARecordAndContinueResumesIt()
 		{
 			RecordingClient client = new RecordingClient();
-			LocalProbeLink link = Bind(client, Group(SystemNodeTypes.DeviceFree, "Device", 1,
-				Step("Loop", 4, 1, ConnectRequirements.DontCare)));
+			LocalProbeLink link = Bind(client, new SystemItemNode("DEVICE", "Empty", "1", 1, 0, SystemNodeTypes.DeviceFree),
+				Group(SystemNodeTypes.DeviceFree, "Device", 1, Step("Loop", 4, 1, ConnectRequirements.DontCare)));
 			link.Record();
 			// Paused once the first run has ended, while the step waits before the next
 			Assert.True(client.WaitFor("result Loop 0 SUCCESS", 30));

@@ -22,7 +22,7 @@ namespace Welvitor.Sequencer
 		private	string				phoneNumber				= null;
 		private	string				userName				= null;
 		private	string				password				= null;
-		private	int					timeout					= int.MaxValue;
+		private	int					timeout					= Timeout.Infinite;
 		private	int					retries					= 1;
 		private	bool				bCloseConnection		= true;
 
@@ -127,10 +127,10 @@ namespace Welvitor.Sequencer
 							(prop as RuntimeStringProperty).Value;
 						break;
 					case "Timeout":
-						// Used in seconds for event waits (multiplied by 1000) but passed unscaled
-						// to Thread.Join, which takes milliseconds.
+						// Given in seconds; kept in milliseconds for the event waits and
+						// Thread.Join.
 						timeout =
-							((prop as RuntimeIntegerProperty).Value);
+							((prop as RuntimeIntegerProperty).Value) * 1000;
 						break;
 					case "Retries":
 						retries =
@@ -217,8 +217,9 @@ namespace Welvitor.Sequencer
 		{
 			base.Pause();
 
-			foreach(WamsRuntimeNodeBase node in Children)
-				node.Pause();
+			if (Children != null)
+				foreach(WamsRuntimeNodeBase node in Children)
+					node.Pause();
 		}
 
 
@@ -227,8 +228,9 @@ namespace Welvitor.Sequencer
 		{
 			base.Continue();
 
-			foreach(WamsRuntimeNodeBase node in Children)
-				node.Continue();
+			if (Children != null)
+				foreach(WamsRuntimeNodeBase node in Children)
+					node.Continue();
 		}
 
 
@@ -403,9 +405,9 @@ namespace Welvitor.Sequencer
 
 			syncEvent.Set();
 
-			// Waits up to timeout seconds for the thread to finish; if it does not, the thread is
+			// Waits up to timeout for the thread to finish; if it does not, the thread is
 			// aborted below and a hangup timeout is reported.
-			if (connectEvent.WaitOne(timeout * 1000, false))
+			if (connectEvent.WaitOne(timeout, false))
 			{
 				try
 				{
@@ -420,7 +422,7 @@ namespace Welvitor.Sequencer
 				return;
 			}		
 
-			// If the thread failed to finish within timeout seconds, kill it
+			// If the thread failed to finish within timeout, kill it
 			dialupThread.Abort();
 
 			try
@@ -474,19 +476,24 @@ namespace Welvitor.Sequencer
 			{
 				retryCount = 0;
 
-				// Each pass is one dial attempt; a disconnect callback ends the whole session
-				// instead of retrying.
+				// Each pass is one dial attempt; a timeout or a disconnect dials again while
+				// retries remain, and the last attempt reports it.
 				while(!done && retryCount < retries)
 				{
 					dialupExe.DialUpEx(userName, password, dialupAdapter,
 						phoneNumber, System.Diagnostics.Process.GetCurrentProcess().Id,
 						syncEvent.Handle.ToInt32(), out result);
+					error = false;
 
 					while(!error)
 					{
 						// Wait for signal to start
-						if (!syncEvent.WaitOne(timeout * 1000, false))
+						if (!syncEvent.WaitOne(timeout, false))
 						{
+							if (retryCount + 1 < retries)
+								break;
+
+							retryCount++;
 							DialState = DialupStates.TimedOut;
 							SignalDialupEvent(DialupMessages.DPC_TIMEOUT);
 
@@ -511,6 +518,13 @@ namespace Welvitor.Sequencer
 							{
 								rasError = param1;
 
+								if (retryCount + 1 < retries)
+								{
+									error = true;
+									break;
+								}
+
+								retryCount++;
 								dialState = DialupStates.Disconnected;
 								SignalDialupEvent(DialupMessages.DPC_DISCONNECTED, rasError);
 
@@ -619,9 +633,6 @@ namespace Welvitor.Sequencer
 				info.CreateNoWindow		= true;
 
 				Process proc = Process.Start(info);
-				// Output is read only after exit, so a very large route listing could fill the
-				// pipe and block the command.
-				proc.WaitForExit();
 
 				ArrayList adapterList = new ArrayList();
                     
@@ -654,9 +665,15 @@ namespace Welvitor.Sequencer
 					}
 				}
 
+				// Read to the end before waiting, so a long listing cannot fill the pipe
+				proc.WaitForExit();
+
 				// If no adapters, bail now
 				if (adapterList.Count == 0)
+				{
+					proc.Dispose();
 					return;
+				}
 
 
 				// Next, disable all adapters but the network interface (not WinPost, etc.),
@@ -676,6 +693,8 @@ namespace Welvitor.Sequencer
 					proc.Start();
 					proc.WaitForExit();
 				}
+
+				proc.Dispose();
 			}
 		}
 

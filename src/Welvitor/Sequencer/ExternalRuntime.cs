@@ -166,7 +166,7 @@ namespace Welvitor.Sequencer
 				return;
 			}
 
-			if (commandLine == null || commandLine.CommandArgs == null)
+			if (commandLine == null || commandLine.CommandArgs == null || commandLine.CommandArgs.Length == 0)
 				return;
 
 			// Build exe command line
@@ -234,6 +234,7 @@ namespace Welvitor.Sequencer
 			// Check for dash
 			if (varName[0] == '-' || varName[0] == '/')
 			{
+				varName = varName.TrimEnd();
 				index = varName.IndexOf(' ');
 				if (index < 0)
 					return varName;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -172,15 +173,9 @@ namespace Welvitor.Sequencer
                 messageText = "DIALUP_TEST failed";
                 WriteErrorFile(false, messageText);
             }
-            // CdmaStatus
+            // CdmaStatus; a failure check leaves it 0, which the status field below writes as 2
             int cdmaStatus = 0;
-            if (bSkip)
-            {
-                // The first field after the position is 2 when a failure check matched; this is
-                // separate from the status code below.
-                sb.Append("2,");
-            }
-            else
+            if (!bSkip)
             {
                 // RAS error codes map to cdmaStatus groups; for unknown codes, how far the stages
                 // got decides between 500, 600 and 700.
@@ -246,10 +241,10 @@ namespace Welvitor.Sequencer
                 TimeSpan ts = endConnectTime - startTime;
                 deltaConnect = (int)ts.TotalMilliseconds;
             }
-            // Milliseconds go to seconds, e.g. 2500 ms gives "2.5"; float.ToString uses the
-            // current culture.
+            // Milliseconds go to seconds, e.g. 2500 ms gives "2.5" in any culture, so no comma
+            // splits a field.
             float f = deltaConnect / (float)1000.0;
-            sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString() : infString);
+            sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString(CultureInfo.InvariantCulture) : infString);
 
             // Login time
             deltaConnect = -1;
@@ -260,7 +255,7 @@ namespace Welvitor.Sequencer
                 deltaConnect = (int)ts.TotalMilliseconds;
             }
             f = deltaConnect / (float)1000.0;
-            sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString() : infString);
+            sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString(CultureInfo.InvariantCulture) : infString);
 
             // Project network time
             deltaConnect = -1;
@@ -272,7 +267,7 @@ namespace Welvitor.Sequencer
                 deltaConnect = (int)ts.TotalMilliseconds;
             }
             f = deltaConnect / (float)1000.0;
-            sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString() : infString);
+            sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString(CultureInfo.InvariantCulture) : infString);
 
             // Total time
             deltaConnect = -1;
@@ -282,7 +277,7 @@ namespace Welvitor.Sequencer
                 deltaConnect = (int)ts.TotalMilliseconds;
             }
             f = deltaConnect / (float)1000.0;
-            sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString() : infString);
+            sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString(CultureInfo.InvariantCulture) : infString);
             sb.Append(devParent.IPAdress + "\r\n");
 
             // The success line is written only when no failure check or error status matched.
@@ -464,7 +459,7 @@ namespace Welvitor.Sequencer
             if (deltaConnect >= 0)
             {
                 float f = deltaConnect / (float)1000.0;
-                sb.Append(f.ToString());
+                sb.Append(f.ToString(CultureInfo.InvariantCulture));
             }
             else
             {

@@ -69,7 +69,7 @@ namespace Welvitor.Sequencer
 		/// </summary>
 		internal override void Start()
 		{
-			if (RunTimes == 0) return; // exit!
+			if (RunTimes == 0 || Children == null) return; // exit!
 
 			base.Start();
 
@@ -109,15 +109,17 @@ namespace Welvitor.Sequencer
 		internal override void Pause()
 		{
 			base.Pause();
-			foreach (WamsRuntimeNodeBase child in Children)
-				child.Pause();
+			if (Children != null)
+				foreach (WamsRuntimeNodeBase child in Children)
+					child.Pause();
 		}
 
 		internal override void Continue()
 		{
 			base.Continue();
-			foreach (WamsRuntimeNodeBase child in Children)
-				child.Continue();
+			if (Children != null)
+				foreach (WamsRuntimeNodeBase child in Children)
+					child.Continue();
 		}			
 
 	}

@@ -78,14 +78,15 @@ namespace Welvitor.Sequencer
 		}
 
 		/// <summary>
-		/// Runs only the first child; the completion event is sent only when that child returns
-		/// normally.
+		/// Runs only the first child, if any; the completion event is sent only when that child
+		/// returns normally.
 		/// </summary>
 		private void RunLoop()
 		{
 			try
 			{
-				((WamsRuntimeNodeBase)Children[0]).Start();
+				if (Children != null && Children.Length > 0)
+					((WamsRuntimeNodeBase)Children[0]).Start();
 				WamsRuntimeManager.Caller.SendWamsTestsComplete();
 			}
 			catch (ThreadAbortException)

@@ -131,10 +131,9 @@ namespace Welvitor.Sequencer
 
 			if (node.PropertyList != null)
 			{
-				// Ownership of the property list moves to the runtime node; the item loses it, so
-				// building twice from one item loses the properties.
+				// The runtime node shares the item's property list, so building twice from one
+				// item keeps the properties.
 				newNode.PropertyList = node.PropertyList;
-				node.PropertyList = null;
 			}
 
 			newNode.AfterCreate();
