@@ -88,6 +88,11 @@ namespace Welvitor.Sequencer.Tests
 			List<string> events = Record(Group(SystemNodeTypes.DeviceFree, "Device", 1, Step("Step")));
 
 			Assert.Equal(new[] { "start Step", "log Step Step\n", "result Step 0 SUCCESS", "complete" }, events);
+
+			// A Persistent node builds too, and the model passes over it
+			events = Record(Group(SystemNodeTypes.Persistent, "Persistent", 1, Step("Kept")),
+				Group(SystemNodeTypes.DeviceFree, "Device", 1, Step("Step")));
+			Assert.Equal(new[] { "start Step", "log Step Step\n", "result Step 0 SUCCESS", "complete" }, events);
 		}
 
 		[Fact]

@@ -72,8 +72,8 @@ namespace Welvitor.Sequencer
 			InternalNodeType internalNode = node as InternalNodeType;
 			ExternalNodeType externNode = node as ExternalNodeType;
 
-			// Unmatched system or internal types leave newNode null, and the property or
-			// AfterCreate step then throws.
+			// Unmatched internal types leave newNode null, and the property or AfterCreate step
+			// then throws.
 			if (systemItem != null)
 			{
 				switch (systemItem.SystemNodeType)
@@ -85,6 +85,11 @@ namespace Welvitor.Sequencer
 					case SystemNodeTypes.Model:
 						newNode = new ModelRuntime
 							(node.TestType, node.Label, node.RunTimes, node.WaitTime, node.Dependency);
+						break;
+					case SystemNodeTypes.Persistent:
+						// A plain node: no runtime runs its children, and its parents pass over it
+						newNode = new WamsRuntimeNodeBase
+							(node.TestType, node.Label, NodeTypes.Persistent, node.RunTimes, node.WaitTime, node.Dependency);
 						break;
 					case SystemNodeTypes.Device:
 						newNode = new DeviceRuntime

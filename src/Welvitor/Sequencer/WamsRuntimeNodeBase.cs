@@ -34,8 +34,8 @@ namespace Welvitor.Sequencer
         /// <param name="runTimes">Number of times to run (loop)</param>
         /// <param name="waitTime">Wait time between loops</param>
         /// <param name="connectInfo">Connect requirements</param>
-        protected WamsRuntimeNodeBase(string testType, string label, NodeTypes nodeType, int runTimes, int waitTime,
-                                      ConnectRequirements connectInfo)
+        internal WamsRuntimeNodeBase(string testType, string label, NodeTypes nodeType, int runTimes, int waitTime,
+                                     ConnectRequirements connectInfo)
         {
             this.testType = testType;		// "Signaling/Paging"
             this.label = label;
