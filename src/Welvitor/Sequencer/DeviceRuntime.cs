@@ -29,7 +29,7 @@ namespace Welvitor.Sequencer
 		private DialupStates		dialState				= DialupStates.Disconnected;
 		private	int					rasError				= 0;
 		private	Thread				dialupThread			= null;
-		private	DIALUP2Lib.DialupEngineClass	dialupExe	= null;
+		private	DIALUP2Lib.DialupEngineClass	dialupEngine	= null;
 		private	ManualResetEvent	syncEvent				= new ManualResetEvent(false);
 		private	AutoResetEvent		connectEvent			= new AutoResetEvent(false);
 		private	string				ipAddress				= nullAddress;
@@ -449,7 +449,7 @@ namespace Welvitor.Sequencer
 			// First, create the real dialup object
 			try
 			{
-				dialupExe = new DIALUP2Lib.DialupEngineClass();
+				dialupEngine = new DIALUP2Lib.DialupEngineClass();
 			}
 			catch
 			{
@@ -480,7 +480,7 @@ namespace Welvitor.Sequencer
 				// retries remain, and the last attempt reports it.
 				while(!done && retryCount < retries)
 				{
-					dialupExe.DialUpEx(userName, password, dialupAdapter,
+					dialupEngine.DialUpEx(userName, password, dialupAdapter,
 						phoneNumber, System.Diagnostics.Process.GetCurrentProcess().Id,
 						syncEvent.Handle.ToInt32(), out result);
 					error = false;
@@ -502,7 +502,7 @@ namespace Welvitor.Sequencer
 						}
 
 						// By definition, this should be a message
-						dialupExe.GetCurrentMsg(syncEvent.Handle.ToInt32(), out msg, out param1);
+						dialupEngine.GetCurrentMsg(syncEvent.Handle.ToInt32(), out msg, out param1);
 
 						DialupCallbacks message = (DialupCallbacks)msg;
 						switch(message)
@@ -554,7 +554,7 @@ namespace Welvitor.Sequencer
 					return;
 
 				// Get the dialed IP and return true - still connected
-				dialupExe.GetIP(syncEvent.Handle.ToInt32(), out ipAddress);
+				dialupEngine.GetIP(syncEvent.Handle.ToInt32(), out ipAddress);
 
 				// Runs before DPC_CONNECTED is signalled, so the route table is already updated
 				// when Dial returns.
@@ -572,13 +572,13 @@ namespace Welvitor.Sequencer
 				if (DialState == DialupStates.Hangup)
 				{
 					dialState = DialupStates.Disconnecting;
-					dialupExe.HangUp(syncEvent.Handle.ToInt32());
+					dialupEngine.HangUp(syncEvent.Handle.ToInt32());
 
 					return;
 				}
 
 				// Event signaled here should be disconnect, check error
-				dialupExe.GetCurrentMsg(syncEvent.Handle.ToInt32(), out msg, out param1);
+				dialupEngine.GetCurrentMsg(syncEvent.Handle.ToInt32(), out msg, out param1);
 
 				if (msg == (int)DialupCallbacks.DSM_DIALUP_DISCONNECT)
 					rasError = param1;
@@ -589,14 +589,14 @@ namespace Welvitor.Sequencer
 			finally
 			{
 				// Clean up
-				if (dialupExe != null && Marshal.IsComObject(dialupExe))
-					Marshal.ReleaseComObject(dialupExe);
+				if (dialupEngine != null && Marshal.IsComObject(dialupEngine))
+					Marshal.ReleaseComObject(dialupEngine);
 
 				// Whichever way the thread leaves, it always ends Disconnected and sets
 				// connectEvent, so neither Dial nor Hangup waits forever.
 				lock(this)
 				{
-					dialupExe = null;
+					dialupEngine = null;
 					dialState = DialupStates.Disconnected;
 				}
 

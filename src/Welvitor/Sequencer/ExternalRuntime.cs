@@ -244,18 +244,18 @@ namespace Welvitor.Sequencer
 			}
 
 			// Strip off modifier, if any
-			string className = "";
+			string modifier = "";
 			index = varName.IndexOf('.');
 			if (index >= 0)
 			{
-				className = varName.Substring(index+1);
+				modifier = varName.Substring(index+1);
 				varName = varName.Substring(0, index);
 
 				if (varName.Length == 0)
 					return "";
 			}
 
-			// Figure out if property is special for NodeWaypoint class, or
+			// Figure out if property is a built-in value, or
 			//	a custom variable
 			if (varName[0] == '$')
 			{
@@ -271,10 +271,10 @@ namespace Welvitor.Sequencer
 						builder.Append(leadQuote + GpsLatLong + leadQuote);
 						break;
 					case "Name":
-						if (className.Length == 0)
+						if (modifier.Length == 0)
 							builder.Append(leadQuote + Label + leadQuote);
 						else
-							builder.Append(leadQuote + Label + "." + className + leadQuote);
+							builder.Append(leadQuote + Label + "." + modifier + leadQuote);
 						break;
 					case "Type":
 						builder.Append(TestType);

@@ -86,7 +86,7 @@ namespace Welvitor.Sequencer
 				// Wait for the WaitHandle to become signaled by waiting for all threads
 				WaitHandle.WaitAll(waitHandles);
 
-				// Signala all threads are done, and free each round's wait handles
+				// Signal all threads are done, and free each round's wait handles
 				for (int cntMem = 0; cntMem < testThreads.Length; cntMem++)
 				{
 					testThreads[cntMem].EndInvoke((IAsyncResult)(states[cntMem]));

@@ -27,8 +27,8 @@ namespace Welvitor.Sequencer
 
 		protected ProbeSinkBase		Driver
 		{
-			get {return runtime;}
-			set {runtime = value;}
+			get {return driver;}
+			set {driver = value;}
 		}
 
 		public IProbeClient			Parent
@@ -36,7 +36,7 @@ namespace Welvitor.Sequencer
 			get {return parent;}
 		}
 
-		private ProbeSinkBase		runtime			= null;
+		private ProbeSinkBase		driver			= null;
 		private IProbeClient		parent;
 	}
 

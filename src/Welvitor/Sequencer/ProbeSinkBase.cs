@@ -51,9 +51,9 @@ namespace Welvitor.Sequencer
 		/// Must be called before any send, otherwise Client is unset and the sends cannot reach a
 		/// parent.
 		/// </summary>
-		public void BindToClient(LocalProbeLink driver)
+		public void BindToClient(LocalProbeLink client)
 		{
-			this.Client = driver;
+			this.Client = client;
 		}
 	}
 

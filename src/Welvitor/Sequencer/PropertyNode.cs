@@ -77,38 +77,38 @@ namespace Welvitor.Sequencer
 
 	public class RuntimeFloatProperty : RuntimePropertyBase
 	{
-		public RuntimeFloatProperty(string varName, float iValue) : 
+		public RuntimeFloatProperty(string varName, float fValue) : 
 			base(varName, RuntimePropertyTypes.Float)
 		{
-			this.iValue	= iValue;
+			this.fValue	= fValue;
 		}
 
 
 		internal float Value
 		{
-			get {return iValue;}
+			get {return fValue;}
 		}
 
-		private float				iValue;
+		private float				fValue;
 	}
 
 
 
 	public class RuntimeBoolProperty : RuntimePropertyBase
 	{
-		public RuntimeBoolProperty(string varName, bool iValue) : 
+		public RuntimeBoolProperty(string varName, bool bValue) : 
 			base(varName, RuntimePropertyTypes.Bool)
 		{
-			this.iValue	= iValue;
+			this.bValue	= bValue;
 		}
 
 
 		internal bool Value
 		{
-			get {return iValue;}
+			get {return bValue;}
 		}
 
-		private bool				iValue;
+		private bool				bValue;
 	}
 
 
