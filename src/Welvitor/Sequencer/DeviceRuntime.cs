@@ -95,8 +95,7 @@ namespace Welvitor.Sequencer
 
 			foreach(RuntimePropertyBase prop in PropertyList)
 			{
-				string name = prop.VariableName;
-				switch(name)
+				switch(prop.VariableName)
 				{
 					case "DialupAdapter":
 						bUseDialup = 

@@ -341,11 +341,8 @@ namespace Welvitor.Sequencer
 						break;
 
 					case RuntimePropertyTypes.Enum:
-					{
-						RuntimeEnumProperty en = variable as RuntimeEnumProperty;
-						builder.Append(leadQuote + en.StringValue + leadQuote);
+						builder.Append(leadQuote + (variable as RuntimeEnumProperty).StringValue + leadQuote);
 						break;
-					}
 
 					default:
 						return "";

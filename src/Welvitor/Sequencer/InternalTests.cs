@@ -212,7 +212,7 @@ namespace Welvitor.Sequencer
                 }
             }
             // Only status 100 counts as a pass (0); every other status is written as 2.
-            sb.AppendFormat("{0},", cdmaStatus == 100 ? "0" : "2");
+            sb.AppendFormat("{0},", cdmaStatus == 100 ? _SUCCESS : _FAILURE);
 
             // RetryCount
             int retryCount = this.devParent.RetryCount - 1;
@@ -243,7 +243,7 @@ namespace Welvitor.Sequencer
             }
             // Milliseconds go to seconds, e.g. 2500 ms gives "2.5" in any culture, so no comma
             // splits a field.
-            float f = deltaConnect / (float)1000.0;
+            float f = deltaConnect / 1000f;
             sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString(CultureInfo.InvariantCulture) : infString);
 
             // Login time
@@ -254,7 +254,7 @@ namespace Welvitor.Sequencer
                 TimeSpan ts = endAuthTime - endConnectTime;
                 deltaConnect = (int)ts.TotalMilliseconds;
             }
-            f = deltaConnect / (float)1000.0;
+            f = deltaConnect / 1000f;
             sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString(CultureInfo.InvariantCulture) : infString);
 
             // Project network time
@@ -266,7 +266,7 @@ namespace Welvitor.Sequencer
                 TimeSpan ts = endNetwkConnTime - startProjectTime;
                 deltaConnect = (int)ts.TotalMilliseconds;
             }
-            f = deltaConnect / (float)1000.0;
+            f = deltaConnect / 1000f;
             sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString(CultureInfo.InvariantCulture) : infString);
 
             // Total time
@@ -276,7 +276,7 @@ namespace Welvitor.Sequencer
                 TimeSpan ts = endNetwkConnTime - startTime;
                 deltaConnect = (int)ts.TotalMilliseconds;
             }
-            f = deltaConnect / (float)1000.0;
+            f = deltaConnect / 1000f;
             sb.AppendFormat("{0},", deltaConnect >= 0 ? f.ToString(CultureInfo.InvariantCulture) : infString);
             sb.Append(devParent.IPAdress + "\r\n");
 
@@ -458,7 +458,7 @@ namespace Welvitor.Sequencer
             }
             if (deltaConnect >= 0)
             {
-                float f = deltaConnect / (float)1000.0;
+                float f = deltaConnect / 1000f;
                 sb.Append(f.ToString(CultureInfo.InvariantCulture));
             }
             else

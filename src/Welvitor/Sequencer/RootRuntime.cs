@@ -86,7 +86,7 @@ namespace Welvitor.Sequencer
 			try
 			{
 				if (Children != null && Children.Length > 0)
-					((WamsRuntimeNodeBase)Children[0]).Start();
+					Children[0].Start();
 				WamsRuntimeManager.Caller.SendWamsTestsComplete();
 			}
 			catch (ThreadAbortException)

@@ -291,15 +291,13 @@ namespace Welvitor.Sequencer
         {
             get
             {
-                bool bReturn;
                 // Reads the state under the same lock that Stop, Pause and Continue take, so no
                 // half-updated state is seen.
                 lock (this)
                 {
-                    bReturn = ((execState == ExecuteStates.Abort) ||
+                    return ((execState == ExecuteStates.Abort) ||
                         (execState == ExecuteStates.Stopped));
                 }
-                return bReturn;
             }
         }
 
@@ -310,12 +308,10 @@ namespace Welvitor.Sequencer
         {
             get
             {
-                bool bReturn;
                 lock (this)
                 {
-                    bReturn = (execState == ExecuteStates.Paused);
+                    return (execState == ExecuteStates.Paused);
                 }
-                return bReturn;
             }
         }
 
@@ -354,9 +350,8 @@ namespace Welvitor.Sequencer
 	            sb.Append(dtick.Year.ToString() +"/");
 	            sb.Append(dtick.Month.ToString()+"/");
 	            sb.Append(dtick.Day.ToString() +"/");
-	            // Whole seconds since 1970-01-01 UTC; a tick is 100 ns, so 10,000,000 ticks make
-	            // one second.
-	            sb.Append(ts.Ticks / 10000000L + ",");
+	            // Whole seconds since 1970-01-01 UTC
+	            sb.Append(ts.Ticks / TimeSpan.TicksPerSecond + ",");
 	            // The invariant "T" format gives a 24-hour time such as "14:05:09" on any system
 	            // locale.
 	            sb.Append(dtick.ToString ("T", DateTimeFormatInfo.InvariantInfo));
