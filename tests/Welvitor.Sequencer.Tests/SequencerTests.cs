@@ -265,6 +265,8 @@ namespace Welvitor.Sequencer.Tests
 			link.TransferSettings(Group(SystemNodeTypes.Root, "Root", 1, model));
 			link.Record();
 			Assert.True(client.Complete.WaitOne(30000), "a model without children did not complete");
+			// The run thread ends just after tests-complete; Pause and Continue come once it has
+			Thread.Sleep(1000);
 			link.Pause();
 			link.Continue();
 		}
